@@ -1,5 +1,4 @@
 namespace UUID.Tests {
-    using System;
     using System.Configuration;
     using System.ServiceModel;
     using System.ServiceModel.Configuration;
